@@ -48,6 +48,8 @@ public class scr_controller : MonoBehaviour
 
     scr_dontDestroy scrDontDestroy; 
 
+    bool dollarsOn;
+
 
     /// <summary>
     /// The CT.IntVar wrappers are built in Awake so the properties work before any Start runs,
@@ -82,6 +84,7 @@ public class scr_controller : MonoBehaviour
         // the repeat interval stays fixed, and each extra call adds another schedule.
         InvokeRepeating("SpawnWarning", UnityEngine.Random.Range(20f, 30f), UnityEngine.Random.Range(20f, 30f));
          if(scrDontDestroy.spawnDollars == 1) {
+            dollarsOn = true;
         }
     }
  
@@ -94,7 +97,7 @@ public class scr_controller : MonoBehaviour
         newCrazyBucks.text = ""+dollarScore;
 
   
-        if (scrDontDestroy.buckSpawn <= 0)
+        if (dollarsOn && scrDontDestroy.buckSpawn <= 0)
         {
             SpawnPrefabDollar();
 

@@ -118,8 +118,12 @@ public class scr_dontDestroy : MonoBehaviour {
         bg_snow = PlayerPrefs.GetInt("bg_snow");
         bg_fall = PlayerPrefs.GetInt("bg_fall");
         bg_night = PlayerPrefs.GetInt("bg_night");
+        // The options screen's switches, each on unless saved off.
+        sfx = PlayerPrefs.GetInt("sfx", 1);
+        music = PlayerPrefs.GetInt("music", 1);
+        spawnDollars = PlayerPrefs.GetInt("spawnDollars", 1);
         // A missing key gives "", which playBG treats as the fence track.
-        bgSelect = PlayerPrefs.GetString("bg_bgSelect");
+        bgSelect = PlayerPrefs.GetString("bgSelect");
 
         // five is always 1 and is never read from PlayerPrefs.
         five = 1;

@@ -37,6 +37,7 @@ public class scr_gameOverScnController : MonoBehaviour {
         scrDontDestroy.snd_bg_fence.volume = 0.3f;
         scrDontDestroy.snd_bg_fall.volume = 0.3f;
         scrDontDestroy.snd_bg_snow.volume = 0.3f;
+        scrDontDestroy.snd_bg_night.volume = 0.3f;
 	}
 	
 	// Update is called once per frame

@@ -29,14 +29,14 @@ public class scr_heartDisplay : MonoBehaviour {
 			// anything above ten shows all ten.
 			if (scrDontDestroy.lives >= 1) {
 
-				// Once hidden, this object no longer runs Update, so it cannot switch itself back
-				// on when lives rise again.
-				gameObject.SetActive(true);
+				// Only the sprite is hidden, so the heart keeps running Update and comes back
+				// when lives rise again.
+				GetComponent<SpriteRenderer>().enabled = true;
 			}
 
 			else {
 				
-				gameObject.SetActive(false);
+				GetComponent<SpriteRenderer>().enabled = false;
 			}
 		}
 
@@ -45,12 +45,12 @@ public class scr_heartDisplay : MonoBehaviour {
 			
 			if (scrDontDestroy.lives >= 2) {
 				
-				gameObject.SetActive(true);
+				GetComponent<SpriteRenderer>().enabled = true;
 			}
 			
 			else {
 				
-				gameObject.SetActive(false);
+				GetComponent<SpriteRenderer>().enabled = false;
 			}
 		}
 
@@ -59,12 +59,12 @@ public class scr_heartDisplay : MonoBehaviour {
 			
 			if (scrDontDestroy.lives >= 3) {
 				
-				gameObject.SetActive(true);
+				GetComponent<SpriteRenderer>().enabled = true;
 			}
 			
 			else {
 				
-				gameObject.SetActive(false);
+				GetComponent<SpriteRenderer>().enabled = false;
 			}
 		}
 
@@ -73,12 +73,12 @@ public class scr_heartDisplay : MonoBehaviour {
 			
 			if (scrDontDestroy.lives >= 4) {
 				
-				gameObject.SetActive(true);
+				GetComponent<SpriteRenderer>().enabled = true;
 			}
 			
 			else {
 				
-				gameObject.SetActive(false);
+				GetComponent<SpriteRenderer>().enabled = false;
 			}
 		}
 		
@@ -87,12 +87,12 @@ public class scr_heartDisplay : MonoBehaviour {
 			
 			if (scrDontDestroy.lives >= 5) {
 				
-				gameObject.SetActive(true);
+				GetComponent<SpriteRenderer>().enabled = true;
 			}
 			
 			else {
 				
-				gameObject.SetActive(false);
+				GetComponent<SpriteRenderer>().enabled = false;
 			}
 		}
 
@@ -101,12 +101,12 @@ public class scr_heartDisplay : MonoBehaviour {
 			
 			if (scrDontDestroy.lives >= 6) {
 				
-				gameObject.SetActive(true);
+				GetComponent<SpriteRenderer>().enabled = true;
 			}
 			
 			else {
 				
-				gameObject.SetActive(false);
+				GetComponent<SpriteRenderer>().enabled = false;
 			}
 		}
 
@@ -115,12 +115,12 @@ public class scr_heartDisplay : MonoBehaviour {
 			
 			if (scrDontDestroy.lives >= 7) {
 				
-				gameObject.SetActive(true);
+				GetComponent<SpriteRenderer>().enabled = true;
 			}
 			
 			else {
 				
-				gameObject.SetActive(false);
+				GetComponent<SpriteRenderer>().enabled = false;
 			}
 		}
 
@@ -129,12 +129,12 @@ public class scr_heartDisplay : MonoBehaviour {
 			
 			if (scrDontDestroy.lives >= 8) {
 				
-				gameObject.SetActive(true);
+				GetComponent<SpriteRenderer>().enabled = true;
 			}
 			
 			else {
 				
-				gameObject.SetActive(false);
+				GetComponent<SpriteRenderer>().enabled = false;
 			}
 		}
 
@@ -143,12 +143,12 @@ public class scr_heartDisplay : MonoBehaviour {
 			
 			if (scrDontDestroy.lives >= 9) {
 				
-				gameObject.SetActive(true);
+				GetComponent<SpriteRenderer>().enabled = true;
 			}
 			
 			else {
 				
-				gameObject.SetActive(false);
+				GetComponent<SpriteRenderer>().enabled = false;
 			}
 		}
 
@@ -157,12 +157,12 @@ public class scr_heartDisplay : MonoBehaviour {
 			
 			if (scrDontDestroy.lives >= 10) {
 				
-				gameObject.SetActive(true);
+				GetComponent<SpriteRenderer>().enabled = true;
 			}
 			
 			else {
 				
-				gameObject.SetActive(false);
+				GetComponent<SpriteRenderer>().enabled = false;
 			}
 		}
 	}

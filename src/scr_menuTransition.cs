@@ -60,5 +60,12 @@ public class scr_menuTransition : MonoBehaviour {
 
 	void TransitionStop() {
 
+		// stop and unlock
+		canMove = false;
+		canClick = true;
+		scrButtons.canClick = true;
+		scrButtons2.canClick = true;
+		scrButtons3.canClick = true;
+		scrButtons4.canClick = true;
 	}
 }

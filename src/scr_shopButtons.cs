@@ -1338,8 +1338,8 @@ public class scr_shopButtons : MonoBehaviour
                     }
                     else if (clicked == "dollars")
                     {
-                        // spawnDollars is only stored here. Whatever reads the flag decides its
-                        // effect in play.
+                        // spawnDollars is saved here; the controller reads it when play starts
+                        // and drops no dollars while it is 0.
                         if (scrDontDestroy.spawnDollars == 0)
                         {
                             scrDontDestroy.spawnDollars = 1;
