@@ -35,6 +35,22 @@ public abstract class GameTest : IDisposable
 	protected static void Start(string scene, params string[] commands) { Program.Start(scene); Do(commands); }
 	protected static void Do(params string[] commands) { foreach (var c in commands) Program.Command(c); }
 
+	// A press and a release a frame each, for what happens in between.
+	protected static void Press(string name) { Engine.PointAt(Find(name).transform.position); Engine.Press(); Engine.Frame(); }
+	protected static void Release() { Engine.Release(); Engine.Frame(); }
+
+	// Runs frames until the condition holds; the game seconds it took, or -1 past the limit.
+	protected static float WaitUntil(Func<bool> condition, float limit)
+	{
+		float start = Time.time;
+		for (int frames = 0; frames < limit * 60; frames++)
+		{
+			if (condition()) return Time.time - start;
+			Engine.Frame();
+		}
+		return condition() ? Time.time - start : -1;
+	}
+
 	protected string Output { get { return output.ToString(); } }
 	protected static string Scene { get { return Application.loadedLevelName; } }
 	protected static GameObject Find(string name) { return Engine.Objects.FirstOrDefault(g => g.activeSelf && g.name.StartsWith(name)); }
