@@ -10,6 +10,7 @@ namespace UnityEngine
 	public static class PlayerPrefs
 	{
 		static Dictionary<string, object> values;
+		static string loadedPath;
 
 		static string Path { get { return Environment.GetEnvironmentVariable("PLAYERPREFS_PATH") ?? "playerprefs.txt"; } }
 
@@ -17,8 +18,9 @@ namespace UnityEngine
 
 		static Dictionary<string, object> Values()
 		{
-			if (values != null) return values;
+			if (values != null && loadedPath == Path) return values;
 			values = new Dictionary<string, object>();
+			loadedPath = Path;
 			if (File.Exists(Path))
 				foreach (var line in File.ReadAllLines(Path))
 				{
@@ -33,7 +35,7 @@ namespace UnityEngine
 			Values()[key] = value;
 			var lines = new List<string>();
 			foreach (var kv in values) lines.Add(kv.Key + "\t" + (kv.Value is int ? "i" : "s") + "\t" + kv.Value);
-			File.WriteAllLines(Path, lines);
+			File.WriteAllLines(loadedPath, lines);
 		}
 
 		public static int GetInt(string key) { return GetInt(key, 0); }
