@@ -84,6 +84,8 @@ public class JobTests : GameTest
 		Assert.Null(Find("prt_tap(Clone)"));
 		Assert.Null(Find("prt_bubbles(Clone)"));
 
+		can.transform.position = new Vector3(0, 0, 0);
+		Do("wait 0.05");
 		can.transform.position = new Vector3(-3.9f, 0, 0);
 		can.velocity = new Vector2(-1, 0);
 		Do("wait 0.1");

@@ -150,6 +150,18 @@ public class RuleTests : GameTest
 		}
 	}
 
+	[Fact]
+	public void TheGameOverScreenLowersWhicheverTrackIsChosen()
+	{
+		foreach (var (select, track) in new[] { ("", "snd_background_fence"), ("bg_fall", "Background#2"), ("bg_snow", "FC-Winter-Loop"), ("bg_night", "FC-Night") })
+		{
+			PlayerPrefs.SetString("bgSelect", select);
+			Start("scn_gameOver", "wait 0.1");
+			Assert.True(Playing(track));
+			Assert.Equal(0.3f, Volume(track));
+		}
+	}
+
 	class Handler : CheatHandlerInterface
 	{
 		public int calls;
