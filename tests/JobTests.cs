@@ -238,10 +238,12 @@ public class JobTests : GameTest
 		Do("tap spr_btn_music");
 		Assert.True(Playing("snd_background_fence"));
 		Assert.Equal("optionSelectYes", Sprite("spr_btn_music"));
+		Do("tap spr_btn_music");
 
 		Start("scn_options", "wait 0.1");
-		Assert.Equal((0, 1, 0), (Manager.sfx, Manager.music, Manager.spawnDollars));
+		Assert.Equal((0, 0, 0), (Manager.sfx, Manager.music, Manager.spawnDollars));
 		Assert.Equal("optionSelectNo", Sprite("spr_btn_sfx"));
+		Assert.False(Playing("snd_background_fence"));
 		Do("tap spr_btn_languages");
 		Assert.Equal("scn_language", Scene);
 		Start("scn_options", "tap spr_btn_back");
