@@ -5,7 +5,7 @@ using UnityEngine;
 
 public class AdMobPlugin : MonoBehaviour
 {
-	public enum AdSize { Banner, SmartBanner }
+	public enum AdSize { SmartBanner }
 
 	public bool bannerCreated, bannerShown, interstitialLoaded;
 
