@@ -260,6 +260,8 @@ public class scr_buttons : MonoBehaviour {
 
 						if (clicked == "Menu") {
 							Application.LoadLevel ("scn_menu");
+							// The game over stopped the cans; the next game needs them back.
+							scrDontDestroy.canClick = true;
 
 						} else if (clicked == "Restart") {
 							// Restart goes through Count and ends the Facebook session rather than

@@ -160,8 +160,12 @@ public class JobTests : GameTest
 		Assert.Contains("admob: ShowInterstitial", Output);
 		Do("back");
 		Assert.Equal("scn_ask", Scene);
-		Start("scn_gameOver", "tap spr_btn_menu");
+		Do("tap spr_btn_no", "tap Count");
+		Assert.NotEqual(-1, WaitUntil(() => Scene == "scn_gameOver", 40));
+		Do("tap spr_btn_menu");
 		Assert.Equal("scn_menu", Scene);
+		Do("tap Count", "tap Count");
+		Assert.Equal("1", Text("txt_score"));
 	}
 
 	[Fact]
