@@ -121,7 +121,7 @@ namespace UnityEngine
 		// The enabled collider at that point; where several overlap, the one whose centre is nearest.
 		public static Collider2D OverlapPoint(Vector2 point)
 		{
-			return Engine.Live().Where(g => g.activeSelf).SelectMany(g => g.components.OfType<Collider2D>())
+			return Engine.Objects.Where(g => g.activeSelf).SelectMany(g => g.components.OfType<Collider2D>())
 				.Where(c => c.enabled && c.Contains(point)).OrderBy(c => Vector3.Distance(c.transform.position, point)).FirstOrDefault();
 		}
 	}

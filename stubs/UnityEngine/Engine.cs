@@ -29,8 +29,7 @@ namespace UnityEngine
 		public static int FrameCount { get; private set; }
 		public static bool QuitRequested { get; private set; }
 		// The live objects of the loaded scene and those kept across loads, in creation order.
-		public static IEnumerable<GameObject> Objects { get { return Live(); } }
-		internal static IEnumerable<GameObject> Live() { return objects.Where(g => !g.destroyed && !g.isPrefab).ToList(); }
+		public static IEnumerable<GameObject> Objects { get { return objects.Where(g => !g.destroyed && !g.isPrefab).ToList(); } }
 
 		public static void Register(string scene, Action build) { scenes[scene] = build; }
 
@@ -225,12 +224,12 @@ namespace UnityEngine
 
 		static IEnumerable<MonoBehaviour> Behaviours()
 		{
-			return Live().Where(g => g.activeSelf).SelectMany(g => g.components.OfType<MonoBehaviour>()).Where(b => b.enabled).ToList();
+			return Objects.Where(g => g.activeSelf).SelectMany(g => g.components.OfType<MonoBehaviour>()).Where(b => b.enabled).ToList();
 		}
 
 		static void Physics(float dt)
 		{
-			var live = Live().Where(g => g.activeSelf).ToList();
+			var live = Objects.Where(g => g.activeSelf).ToList();
 			foreach (var body in live.Select(g => g.GetComponent<Rigidbody2D>()).Where(b => b != null))
 			{
 				var force = body.force;

@@ -34,7 +34,7 @@ namespace UnityEngine
 		public static void DontDestroyOnLoad(Object target) { AsGameObject(target).kept = true; }
 		public static Object[] FindObjectsOfType(Type type)
 		{
-			return Engine.Live().Where(g => g.activeSelf).SelectMany(g => g.components).Where(c => type.IsInstanceOfType(c)).ToArray<Object>();
+			return Engine.Objects.Where(g => g.activeSelf).SelectMany(g => g.components).Where(c => type.IsInstanceOfType(c)).ToArray<Object>();
 		}
 		static GameObject AsGameObject(Object o) { return o as GameObject ?? ((Component)o).gameObject; }
 	}
@@ -48,7 +48,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public bool activeSelf { get; private set; } = true;
 		public Transform transform { get; }
-		public GameObject gameObject { get { return this; } }
 		internal override bool IsGone { get { return destroyed; } }
 
 		public GameObject(string name)
@@ -68,8 +67,8 @@ namespace UnityEngine
 			if (value) Engine.Awaken(this);
 		}
 
-		public static GameObject Find(string name) { return Engine.Live().FirstOrDefault(g => g.activeSelf && g.name == name); }
-		public static GameObject FindWithTag(string tag) { return Engine.Live().FirstOrDefault(g => g.activeSelf && g.tag == tag); }
+		public static GameObject Find(string name) { return Engine.Objects.FirstOrDefault(g => g.activeSelf && g.name == name); }
+		public static GameObject FindWithTag(string tag) { return Engine.Objects.FirstOrDefault(g => g.activeSelf && g.tag == tag); }
 
 		public T GetComponent<T>() where T : Component { return components.OfType<T>().FirstOrDefault(); }
 		public T[] GetComponentsInChildren<T>() where T : Component { return components.OfType<T>().ToArray(); }
