@@ -91,8 +91,9 @@ public static class Scenes
 		O("game_controller", typeof(scr_controller)).Tag("game_controller").Set<scr_controller>(c => { c.cans = can; c.dollars = dollar; c.warning = warning; c.newScore = score; c.newBestScore = best; c.newCrazyBucks = bucks; });
 		At("Count", new Vector3(0, -2, 0), Can.Concat(new[] { typeof(scr_count), typeof(scr_canBounce) }).ToArray()).Set(wire);
 		// The view is 7.2 wide and 12.8 high around the origin.
-		At("LeftWall", new Vector3(-4.1f, 0, 0), BC).Tag("LeftWall").transform.localScale = new Vector3(1, 60, 1);
-		At("RightWall", new Vector3(4.1f, 0, 0), BC).Tag("RightWall").transform.localScale = new Vector3(1, 60, 1);
+		// The walls reach far above the view, so a can tapped high can't pass over them.
+		At("LeftWall", new Vector3(-4.1f, 0, 0), BC).Tag("LeftWall").transform.localScale = new Vector3(1, 600, 1);
+		At("RightWall", new Vector3(4.1f, 0, 0), BC).Tag("RightWall").transform.localScale = new Vector3(1, 600, 1);
 		At("death", new Vector3(0, -7.4f, 0), BC).Tag("death").transform.localScale = new Vector3(20, 1, 1);
 		foreach (var name in new[] { "spr_btn_pause", "spr_btn_resume", "spr_btn_home" }) Btn(name, typeof(scr_buttons));
 		O("bg_dark", SR, typeof(scr_pauseController));
@@ -168,8 +169,8 @@ public static class Scenes
 	// A shop button: its own click sound, added before the script.
 	static GameObject Shop(string name, params Type[] more) { return Btn(name, new[] { Sound, typeof(scr_shopButtons) }.Concat(more).ToArray()); }
 
-	// Tappable: a sprite and a collider.
-	static GameObject Btn(string name, params Type[] scripts) { return O(name, new[] { SR, BC }.Concat(scripts).ToArray()); }
+	// Tappable: a sprite and a trigger collider, so cans pass over it.
+	static GameObject Btn(string name, params Type[] scripts) { return O(name, new[] { SR, BC }.Concat(scripts).ToArray()).Set<BoxCollider2D>(b => b.isTrigger = true); }
 
 	// The next free place on a 6 x 11 grid of 1.2 units inside the view.
 	static GameObject O(string name, params Type[] components)

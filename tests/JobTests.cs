@@ -84,11 +84,10 @@ public class JobTests : GameTest
 		Assert.Null(Find("prt_tap(Clone)"));
 		Assert.Null(Find("prt_bubbles(Clone)"));
 
-		can.transform.position = new Vector3(0, 0, 0);
-		Do("wait 0.05");
-		can.transform.position = new Vector3(-3.9f, 0, 0);
-		can.velocity = new Vector2(-1, 0);
-		Do("wait 0.1");
+		can.transform.position = new Vector3(-3, 0, 0);
+		can.velocity = new Vector2(-5, 0);
+		Do("wait 0.3");
+		Assert.True(can.transform.position.x >= -3.11f);
 		Assert.True(can.velocity.x > 0);
 
 		Assert.NotEqual(-1, WaitUntil(() => Manager.lives == 1, 10));

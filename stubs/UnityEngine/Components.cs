@@ -91,6 +91,9 @@ namespace UnityEngine
 
 	public class Collider2D : Behaviour
 	{
+		// A trigger is never solid and gets no collision message; OverlapPoint still finds it.
+		public bool isTrigger;
+
 		// A box of the sprite's size times the scale, around the position.
 		internal bool Contains(Vector2 p)
 		{
@@ -101,6 +104,26 @@ namespace UnityEngine
 		{
 			Vector3 a = transform.position, b = o.transform.position, sa = Box(), sb = o.Box();
 			return Mathf.Abs(a.x - b.x) * 2 < sa.x + sb.x && Mathf.Abs(a.y - b.y) * 2 < sa.y + sb.y;
+		}
+		// Sets this collider's body back just outside a solid collider, on the side it went in
+		// least, and takes away its speed into it.
+		internal void SetBack(Collider2D solid)
+		{
+			Vector3 a = transform.position, b = solid.transform.position, sa = Box(), sb = solid.Box();
+			float dx = a.x - b.x, dy = a.y - b.y, wx = (sa.x + sb.x) / 2, wy = (sa.y + sb.y) / 2;
+			var body = GetComponent<Rigidbody2D>();
+			if (wx - Mathf.Abs(dx) < wy - Mathf.Abs(dy))
+			{
+				float side = dx < 0 ? -1 : 1;
+				transform.position = new Vector3(b.x + side * wx, a.y, a.z);
+				if (body.velocity.x * side < 0) body.velocity = new Vector2(0, body.velocity.y);
+			}
+			else
+			{
+				float side = dy < 0 ? -1 : 1;
+				transform.position = new Vector3(a.x, b.y + side * wy, a.z);
+				if (body.velocity.y * side < 0) body.velocity = new Vector2(body.velocity.x, 0);
+			}
 		}
 		Vector3 Box()
 		{

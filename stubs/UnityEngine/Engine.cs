@@ -238,11 +238,12 @@ namespace UnityEngine
 				body.velocity = body.velocity + force * (0.02f / body.mass) + new Vector2(0, -9.81f * body.gravityScale * dt);
 				body.transform.position = body.transform.position + (Vector3)(body.velocity * dt);
 			}
-			var colliders = live.SelectMany(g => g.components.OfType<Collider2D>()).Where(c => c.enabled).ToList();
+			var colliders = live.SelectMany(g => g.components.OfType<Collider2D>()).Where(c => c.enabled && !c.isTrigger).ToList();
 			var now = new HashSet<(Collider2D, Collider2D)>();
 			foreach (var c in colliders.Where(c => c.GetComponent<Rigidbody2D>() is Rigidbody2D r && !r.isKinematic))
 				foreach (var o in colliders.Where(o => o.gameObject != c.gameObject && c.Overlaps(o)))
 				{
+					if (o.GetComponent<Rigidbody2D>() == null) c.SetBack(o);
 					var pair = colliders.IndexOf(c) < colliders.IndexOf(o) ? (c, o) : (o, c);
 					if (!now.Add(pair) || contacts.Contains(pair)) continue;
 					SendAll(c.gameObject, "OnCollisionEnter2D", new Collision2D { gameObject = o.gameObject });
