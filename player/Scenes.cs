@@ -88,8 +88,9 @@ public static class Scenes
 		Common();
 		Background();
 		TextMesh score = Text("txt_score"), best = Text("txt_bestScore"), bucks = Text("txt_crazyBucks");
-		O("game_controller", typeof(scr_controller)).Tag("game_controller").Set<scr_controller>(c => { c.cans = can; c.dollars = dollar; c.warning = warning; c.newScore = score; c.newBestScore = best; c.newCrazyBucks = bucks; });
+		// The can comes first, so its Start, which calls the controller's TapStart, runs before the controller's.
 		At("Count", new Vector3(0, -2, 0), Can.Concat(new[] { typeof(scr_count), typeof(scr_canBounce) }).ToArray()).Set(wire);
+		O("game_controller", typeof(scr_controller)).Tag("game_controller").Set<scr_controller>(c => { c.cans = can; c.dollars = dollar; c.warning = warning; c.newScore = score; c.newBestScore = best; c.newCrazyBucks = bucks; });
 		// The view is 7.2 wide and 12.8 high around the origin.
 		// The walls reach far above the view, so a can tapped high can't pass over them.
 		At("LeftWall", new Vector3(-4.1f, 0, 0), BC).Tag("LeftWall").transform.localScale = new Vector3(1, 600, 1);

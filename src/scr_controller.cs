@@ -52,8 +52,8 @@ public class scr_controller : MonoBehaviour
 
 
     /// <summary>
-    /// The CT.IntVar wrappers are built in Awake so the properties work before any Start runs,
-    /// including scr_count's Start, which calls TapStart.
+    /// The CT.IntVar wrappers and the manager are set in Awake so the properties and TapStart work
+    /// before any Start runs, including scr_count's Start, which calls TapStart.
     /// </summary>
     void Awake()
     {
@@ -61,15 +61,15 @@ public class scr_controller : MonoBehaviour
         mScore = new CT.IntVar(SaveTypes.TYPE_SCORE);
         mDollarScore = new CT.IntVar(SaveTypes.TYPE_DOLLAR);
         mPlayerCurrency = new CT.IntVar(SaveTypes.TYPE_CURRENCY);
-    }
-    //-------------------------------------------------------------------- Use this for initialization
-    void Start()
-    {
 
         // The persistent manager is found by the object name "backgroundSND". If nothing has that
         // name, bgObject is null and GetComponent throws.
         GameObject bgObject = GameObject.Find("backgroundSND");
         scrDontDestroy = bgObject.GetComponent<scr_dontDestroy>();
+    }
+    //-------------------------------------------------------------------- Use this for initialization
+    void Start()
+    {
 
         score = 0;
         spawnRandom = UnityEngine.Random.Range(-3f, 3f);

@@ -184,13 +184,13 @@ public class scr_dontDestroy : MonoBehaviour {
 
 
         //admob 
+        admob = GetComponent<AdMobPlugin>();
         if (adsActive == 0)
         {
             //INIT
-            admob = GetComponent<AdMobPlugin>();
 
 
-            // admob is assigned only in this branch. Startup creates the banner, passing the
+            // With ads on, startup creates the banner, passing the
             // interstitial ID too, then requests and shows it and preloads an interstitial.
             admob.CreateBanner(AD_UNIT_ID, AdMobPlugin.AdSize.SmartBanner, false, INTERSITIAL_ID, false);
             admob.RequestAd();

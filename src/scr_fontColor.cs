@@ -18,7 +18,7 @@ public class scr_fontColor : MonoBehaviour {
             // This is opaque black.
             GetComponent<SpriteRenderer>().color = new Color(0, 0, 0, 1);
         }
-        else if (scrDontDestroy.language == "CZ")
+        else
         {
             GetComponent<SpriteRenderer>().color = new Color(255, 255, 255, 1);
         }

@@ -82,6 +82,12 @@ GameObject backgroundSND= GameObject.Find ("backgroundSND");
 				
 			}
 		}
+		
+		// a release elsewhere unenlarges the button and forgets its press.
+		else if (Input.GetMouseButtonUp (0)){
+			transform.localScale = new Vector3 (1.0f, 1.0f, 0);
+			clicked = "nothing";
+		}
 	}
 	
 	

@@ -11,7 +11,8 @@ public class scr_shopButtons : MonoBehaviour
 
     /// <summary>
     /// OnMouseOver and OnMouseExit keep this flag current. Both press and release are ignored
-    /// unless the pointer is over this button's collider at that moment.
+    /// unless the pointer is over this button's collider at that moment, except that a release
+    /// elsewhere shrinks the button back.
     /// </summary>
     bool isMouseInside = false;
 
@@ -692,8 +693,8 @@ public class scr_shopButtons : MonoBehaviour
             {
                 if (Application.loadedLevelName == "scn_skins")
                 {
-                    // The scale is reset on release only when the pointer is still inside this
-                    // button, since this block is guarded by isMouseInside.
+                    // A release inside resets the scale here; a release elsewhere resets it at
+                    // the end of Update.
                     transform.localScale = new Vector3(1, 1, 0);
 
                     if (clicked == "arrowLeft")
@@ -1428,6 +1429,12 @@ public class scr_shopButtons : MonoBehaviour
                 }
             }
           
+        }
+        else if (Input.GetMouseButtonUp(0) == true)
+        {
+            // A release elsewhere only shrinks the button back and forgets its press.
+            transform.localScale = new Vector3(1, 1, 0);
+            clicked = "nothing";
         }
     }
 

@@ -22,7 +22,7 @@ public class scr_textFloatEffect : MonoBehaviour {
 	void Update() {
 		
 		// floating up
-		transform.position = new Vector2(drawn_x, drawn_y);
+		transform.localPosition = new Vector2(drawn_x, drawn_y);
 		drawn_y += 1.5f * Time.deltaTime;
 	}
 

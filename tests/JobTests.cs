@@ -70,7 +70,9 @@ public class JobTests : GameTest
 		var can = Get<Rigidbody2D>("Count");
 		Assert.True(can.velocity.y > 0);
 		float spawn = Manager.buckSpawn;
-		Do("wait 0.5", "tap Count");
+		Do("wait 0.4");
+		Assert.True(can.transform.position.y > 2);
+		Do("wait 0.1", "tap Count");
 		Assert.Equal("1", Text("txt_score"));
 		Assert.Equal("can0_2", Sprite("Count"));
 		Assert.True(can.velocity.y > 10);

@@ -126,6 +126,8 @@ public class RuleTests : GameTest
 		Assert.Equal((1, 1), (Manager.adsActive, Saved("adsActive")));
 		Start("scn_splash", "wait 0.1");
 		Assert.False(Ads.bannerCreated || Ads.interstitialLoaded);
+		Manager.requestBanner(); Manager.showBannerAd(); Manager.disableBannerAd();
+		Assert.False(Ads.bannerShown);
 	}
 
 	[Fact]
