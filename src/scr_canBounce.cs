@@ -178,10 +178,10 @@ public class scr_canBounce : MonoBehaviour {
 
 			if (randomPrt == 1) {
 				// The offset is scaled by frame time, so it varies with frame rate.
-				GameObject defaultTap = (GameObject)GameObject.Instantiate(particleTap, new Vector3 (this.gameObject.transform.localPosition.x, this.gameObject.transform.localPosition.y + 50f * Time.deltaTime, this.gameObject.transform.localPosition.z), Quaternion.identity);
+				GameObject.Instantiate(particleTap, new Vector3 (this.gameObject.transform.localPosition.x, this.gameObject.transform.localPosition.y + 50f * Time.deltaTime, this.gameObject.transform.localPosition.z), Quaternion.identity);
 
 			} else if (randomPrt == 3) {
-								GameObject bubbleTap = (GameObject)GameObject.Instantiate(bubblesTap, new Vector3 (this.gameObject.transform.localPosition.x, this.gameObject.transform.localPosition.y + 50f * Time.deltaTime, this.gameObject.transform.localPosition.z), Quaternion.identity);
+				GameObject.Instantiate(bubblesTap, new Vector3 (this.gameObject.transform.localPosition.x, this.gameObject.transform.localPosition.y + 50f * Time.deltaTime, this.gameObject.transform.localPosition.z), Quaternion.identity);
 			}
 
 		}
@@ -214,11 +214,11 @@ public class scr_canBounce : MonoBehaviour {
 				// After the window, 2 taps show the first message, 3–4 the second and 5 or more
 				// the third; 0 or 1 shows nothing.
 				if (encourageCount > 1 && encourageCount <= 2) {
-					GameObject en1 = (GameObject)GameObject.Instantiate (encourage1, new Vector3 (0f, 4.2f, this.gameObject.transform.localPosition.z), Quaternion.identity);
+					GameObject.Instantiate (encourage1, new Vector3 (0f, 4.2f, this.gameObject.transform.localPosition.z), Quaternion.identity);
 				} else if (encourageCount > 2 && encourageCount <= 4) {
-					GameObject en2 = (GameObject)GameObject.Instantiate (encourage2, new Vector3 (0f, 4.2f, this.gameObject.transform.localPosition.z), Quaternion.identity);
+					GameObject.Instantiate (encourage2, new Vector3 (0f, 4.2f, this.gameObject.transform.localPosition.z), Quaternion.identity);
 				} else if (encourageCount >= 5) {
-					GameObject en3 = (GameObject)GameObject.Instantiate (encourage3, new Vector3 (0f, 4.2f, this.gameObject.transform.localPosition.z), Quaternion.identity);
+					GameObject.Instantiate (encourage3, new Vector3 (0f, 4.2f, this.gameObject.transform.localPosition.z), Quaternion.identity);
 				}
 
 				encourageCount = 0;
@@ -366,13 +366,13 @@ public class scr_canBounce : MonoBehaviour {
 					print (randomPrt);
 
 					if (randomPrt == 1) {
-						GameObject defaultTap = (GameObject)GameObject.Instantiate (particleTap, new Vector3 (this.gameObject.transform.localPosition.x, this.gameObject.transform.localPosition.y + 50f * Time.deltaTime, this.gameObject.transform.localPosition.z), Quaternion.identity);
+						GameObject.Instantiate (particleTap, new Vector3 (this.gameObject.transform.localPosition.x, this.gameObject.transform.localPosition.y + 50f * Time.deltaTime, this.gameObject.transform.localPosition.z), Quaternion.identity);
 
 					} else if (randomPrt == 2) {
-						GameObject bubbleTap = (GameObject)GameObject.Instantiate (bubblesTap, new Vector3 (this.gameObject.transform.localPosition.x, this.gameObject.transform.localPosition.y + 50f * Time.deltaTime, this.gameObject.transform.localPosition.z), Quaternion.identity);
+						GameObject.Instantiate (bubblesTap, new Vector3 (this.gameObject.transform.localPosition.x, this.gameObject.transform.localPosition.y + 50f * Time.deltaTime, this.gameObject.transform.localPosition.z), Quaternion.identity);
 					}
 
-					GameObject pointFly = (GameObject)GameObject.Instantiate (pointsTap, new Vector3 (this.gameObject.transform.localPosition.x + 20f*Time.deltaTime, this.gameObject.transform.localPosition.y + 50f * Time.deltaTime, this.gameObject.transform.localPosition.z), Quaternion.identity);
+					GameObject.Instantiate (pointsTap, new Vector3 (this.gameObject.transform.localPosition.x + 20f*Time.deltaTime, this.gameObject.transform.localPosition.y + 50f * Time.deltaTime, this.gameObject.transform.localPosition.z), Quaternion.identity);
 
 
 

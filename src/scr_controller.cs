@@ -109,7 +109,7 @@ public class scr_controller : MonoBehaviour
     {
         // The can uses the last spawnRandom, set in Start or by the latest warning, so it falls at
         // that warning's x.
-        var go = Instantiate(cans, new Vector3(spawnRandom, 8, 0), Quaternion.identity);
+        Instantiate(cans, new Vector3(spawnRandom, 8, 0), Quaternion.identity);
     }
 
     public void SpawnWarning()
@@ -119,8 +119,7 @@ public class scr_controller : MonoBehaviour
         if (scrDontDestroy.canClick)
         {
             spawnRandom = UnityEngine.Random.Range(-3f, 3f);
-            GameObject curWarnEn = null;
-            curWarnEn = (GameObject)Instantiate(warning, new Vector3(spawnRandom, 5.4f, 0), Quaternion.identity);
+            Instantiate(warning, new Vector3(spawnRandom, 5.4f, 0), Quaternion.identity);
             
         }
     }
@@ -129,7 +128,7 @@ public class scr_controller : MonoBehaviour
     {
         if (scrDontDestroy.canClick)
         {
-            var go = Instantiate(dollars, new Vector3(UnityEngine.Random.Range(-3f, 3f), 10, 0), Quaternion.identity);
+            Instantiate(dollars, new Vector3(UnityEngine.Random.Range(-3f, 3f), 10, 0), Quaternion.identity);
             // The timer resets only after a spawn. While canClick is false it stays at or below
             // zero, and Update retries every frame.
             scrDontDestroy.buckSpawn = UnityEngine.Random.Range(6f, 12f);

@@ -135,7 +135,7 @@ public class scr_dollar : MonoBehaviour {
             scrController.dollarScore += 5;
             // The offset scales with frame time. At 60 fps (about 0.0167 s) it is about 0.33 right
             // and 0.83 up.
-            var go = Instantiate(dollarTap, new Vector3(gameObject.transform.localPosition.x + 20 * Time.deltaTime, gameObject.transform.localPosition.y + 50 * Time.deltaTime, gameObject.transform.localPosition.z), Quaternion.identity);
+            Instantiate(dollarTap, new Vector3(gameObject.transform.localPosition.x + 20 * Time.deltaTime, gameObject.transform.localPosition.y + 50 * Time.deltaTime, gameObject.transform.localPosition.z), Quaternion.identity);
             // This stores the manager's current superDollar count. The tap itself only changes
             // dollarScore.
             SaveData.SetInt(SaveTypes.TYPE_SUPERDOLLAR, scrDontDestroy.superDollar);

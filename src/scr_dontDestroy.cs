@@ -142,41 +142,29 @@ public class scr_dontDestroy : MonoBehaviour {
             // Clips load from Resources by asset name. Resources.Load returns null for a name it
             // can't find, and that source stays silent.
             snd_bg_fence = gameObject.AddComponent<AudioSource>();
-            AudioClip curSnd_bg_fence = (AudioClip)Resources.Load("snd_background_fence");
-            snd_bg_fence.clip = curSnd_bg_fence;
+            snd_bg_fence.clip = (AudioClip)Resources.Load("snd_background_fence");
             snd_bg_fall = gameObject.AddComponent<AudioSource>();
-            AudioClip curSnd_bg_fall = (AudioClip)Resources.Load("Background#2");
-            snd_bg_fall.clip = curSnd_bg_fall;
+            snd_bg_fall.clip = (AudioClip)Resources.Load("Background#2");
             snd_bg_snow = gameObject.AddComponent<AudioSource>();
-            AudioClip curSnd_bg_snow = (AudioClip)Resources.Load("FC-Winter-Loop");
-            snd_bg_snow.clip = curSnd_bg_snow;
+            snd_bg_snow.clip = (AudioClip)Resources.Load("FC-Winter-Loop");
             snd_bg_night = gameObject.AddComponent<AudioSource>();
-            AudioClip curSnd_bg_night = (AudioClip)Resources.Load("FC-Night");
-            snd_bg_night.clip = curSnd_bg_night;
+            snd_bg_night.clip = (AudioClip)Resources.Load("FC-Night");
             snd_click = gameObject.AddComponent<AudioSource>();
-            AudioClip curSnd_click = (AudioClip)Resources.Load("Can Tapped Happy");
-            snd_click.clip = curSnd_click;
+            snd_click.clip = (AudioClip)Resources.Load("Can Tapped Happy");
             snd_can = gameObject.AddComponent<AudioSource>();
-            AudioClip curSnd_can = (AudioClip)Resources.Load("Can Tapped Happy 2");
-            snd_can.clip = curSnd_can;
+            snd_can.clip = (AudioClip)Resources.Load("Can Tapped Happy 2");
             snd_cash = gameObject.AddComponent<AudioSource>();
-            AudioClip curSnd_cash = (AudioClip)Resources.Load("Cash Tapped w_Cash sound");
-            snd_cash.clip = curSnd_cash;
+            snd_cash.clip = (AudioClip)Resources.Load("Cash Tapped w_Cash sound");
             snd_buy = gameObject.AddComponent<AudioSource>();
-            AudioClip curSnd_buy = (AudioClip)Resources.Load("CASHREG");
-            snd_buy.clip = curSnd_buy;
+            snd_buy.clip = (AudioClip)Resources.Load("CASHREG");
             snd_pop = gameObject.AddComponent<AudioSource>();
-            AudioClip curSnd_pop = (AudioClip)Resources.Load("orb4");
-            snd_pop.clip = curSnd_pop;
+            snd_pop.clip = (AudioClip)Resources.Load("orb4");
             snd_warning = gameObject.AddComponent<AudioSource>();
-            AudioClip curSnd_warning = (AudioClip)Resources.Load("snd_warning2");
-            snd_warning.clip = curSnd_warning;
+            snd_warning.clip = (AudioClip)Resources.Load("snd_warning2");
             snd_warning2 = gameObject.AddComponent<AudioSource>();
-            AudioClip curSnd_warning2 = (AudioClip)Resources.Load("snd_warning3");
-            snd_warning2.clip = curSnd_warning2;
+            snd_warning2.clip = (AudioClip)Resources.Load("snd_warning3");
             snd_gameOver = gameObject.AddComponent<AudioSource>();
-            AudioClip curSnd_gameOver = (AudioClip)Resources.Load("Misleading to end of game");
-            snd_gameOver.clip = curSnd_gameOver;
+            snd_gameOver.clip = (AudioClip)Resources.Load("Misleading to end of game");
 
     }//end OnAwake
     void Start()

@@ -38,8 +38,8 @@ public class scr_shopButtons : MonoBehaviour
     /// <summary>
     /// Remembers which button was pressed, so the mouse-up branch acts only on the button the press
     /// started on. It starts as "nothing", so a release without a matching press on this object
-    /// matches no case and does nothing. It is never cleared after a release, so the last value
-    /// stays until the next press overwrites it.
+    /// matches no case and does nothing. A release over this button keeps it, so the last value
+    /// stays until the next press overwrites it; a release elsewhere sets it back to "nothing".
     /// </summary>
     string clicked = "nothing";
 
@@ -77,8 +77,7 @@ public class scr_shopButtons : MonoBehaviour
         snd_buy = gameObject.AddComponent<AudioSource>();
         // Resources.Load only finds the clip if an asset named CASHREG sits under a Resources
         // folder. If it is missing, the clip stays null and the purchase sound is silent.
-        AudioClip snd = (AudioClip)Resources.Load("CASHREG");
-        snd_buy.clip = snd;
+        snd_buy.clip = (AudioClip)Resources.Load("CASHREG");
     }
 
     // Update is called once per frame

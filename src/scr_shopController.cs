@@ -19,7 +19,7 @@ public class scr_shopController : MonoBehaviour
 		if (scrDontDestroy.noBuy == true) {
 			// The handler is constructed only while noBuy is set; clearing the flag stops later
 			// Start calls from making another.
-			StoreEventHandler storeEventHandler = new StoreEventHandler ();
+			new StoreEventHandler ();
 			scrDontDestroy.noBuy = false;
 		}
 	}
