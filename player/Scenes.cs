@@ -1,5 +1,5 @@
 // The scenes, built in code in place of the engine's scene files: only the objects that the scripts
-// look up or that a job needs, one line an object, laid out on a grid inside the camera's view.
+// look up or that play needs, one line an object, laid out on a grid inside the camera's view.
 using System;
 using System.Linq;
 using UnityEngine;

@@ -3,11 +3,11 @@ using Soomla.Store;
 using UnityEngine;
 using Xunit;
 
-// One test for each job of shared/jobs.md, typed as a player would.
-public class JobTests : GameTest
+// One test for each thing a player does, typed as a player would.
+public class PlayTests : GameTest
 {
 	[Fact]
-	public void Job01_LaunchLoadsTheSavedStateStartsAdsAndMusicThenOpensTheMenu()
+	public void LaunchLoadsTheSavedStateStartsAdsAndMusicThenOpensTheMenu()
 	{
 		SaveData.SetInt(SaveTypes.TYPE_SUPERDOLLAR, 120);
 		PlayerPrefs.SetInt("bg_snow", 1);
@@ -30,7 +30,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job02_LogoFadesAndOpensFacebookWhoseGuestButtonOpensTheMenu()
+	public void LogoFadesAndOpensFacebookWhoseGuestButtonOpensTheMenu()
 	{
 		Start("scn_logo", "wait 3");
 		Assert.True(Get<SpriteRenderer>("logo").color.a < 0.5f);
@@ -43,7 +43,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job03_MenuButtonsOpenTheirScenesAndTheCanShowsTheSkinAndBlinks()
+	public void MenuButtonsOpenTheirScenesAndTheCanShowsTheSkinAndBlinks()
 	{
 		foreach (var (button, scene) in new[] { ("spr_btn_canSkin", "scn_skins"), ("spr_btn_bg", "scn_bg"), ("spr_btn_inApp", "scn_inApp"),
 			("spr_btn_removeAds", "scn_inApp"), ("spr_btn_options", "scn_options"), ("Count", "scn_inGame") })
@@ -64,7 +64,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job04_EachTapBouncesScoresAndSpawnsEffectsTheWallsPushAndTheFloorCostsALife()
+	public void EachTapBouncesScoresAndSpawnsEffectsTheWallsPushAndTheFloorCostsALife()
 	{
 		Start("scn_menu", "tap Count");
 		var can = Get<Rigidbody2D>("Count");
@@ -101,7 +101,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job05_WarningsDropCansDollarsFallAndPayAndALullShowsEncouragement()
+	public void WarningsDropCansDollarsFallAndPayAndALullShowsEncouragement()
 	{
 		SaveData.SetInt(SaveTypes.TYPE_LIVES, 10);
 		Start("scn_menu", "tap Count", "wait 19.9");
@@ -123,7 +123,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job06_PauseStopsTimeShowsTheOverlayAndCansIgnoreTaps()
+	public void PauseStopsTimeShowsTheOverlayAndCansIgnoreTaps()
 	{
 		Start("scn_menu", "tap Count", "tap spr_btn_pause");
 		Assert.Equal(0f, Time.timeScale);
@@ -141,7 +141,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job07_GameOverSavesTheRunShowsItAndLeadsBackToTheMenuOrTheAsk()
+	public void GameOverSavesTheRunShowsItAndLeadsBackToTheMenuOrTheAsk()
 	{
 		Prime31.FacebookSession.isLoggedIn = true;
 		Start("scn_menu", "tap Count", "tap Count", "tap Count", "tap Count");
@@ -170,7 +170,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job08_SkinsShopPagesBuysSelectsAndSellsLives()
+	public void SkinsShopPagesBuysSelectsAndSellsLives()
 	{
 		SaveData.SetInt(SaveTypes.TYPE_SUPERDOLLAR, 650);
 		Start("scn_skins", "wait 0.1");
@@ -202,7 +202,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job09_BackgroundsShopPagesWithMusicBuysAndSelectsForTheMenuTheGameAndTheNextRun()
+	public void BackgroundsShopPagesWithMusicBuysAndSelectsForTheMenuTheGameAndTheNextRun()
 	{
 		SaveData.SetInt(SaveTypes.TYPE_SUPERDOLLAR, 2500);
 		Start("scn_bg", "wait 0.1");
@@ -234,7 +234,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job10_OptionsSwitchOnAndOffShowItAndStaySo()
+	public void OptionsSwitchOnAndOffShowItAndStaySo()
 	{
 		Start("scn_options", "tap spr_btn_sfx", "tap spr_btn_music", "tap spr_btn_dollars");
 		Assert.Equal((0, 0, 0), (Manager.sfx, Manager.music, Manager.spawnDollars));
@@ -256,7 +256,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job11_EachLanguageIsSavedAndShownInEveryScene()
+	public void EachLanguageIsSavedAndShownInEveryScene()
 	{
 		foreach (var (button, code) in new[] { ("english", "EN"), ("chinese", "CZ"), ("portugese", "PO"), ("spanish", "SP") })
 		{
@@ -269,7 +269,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job12_CoinShopStartsPurchasesThatCreditOnlyWhenPaid()
+	public void CoinShopStartsPurchasesThatCreditOnlyWhenPaid()
 	{
 		SaveData.SetInt(SaveTypes.TYPE_SUPERDOLLAR, 40);
 		Start("scn_inApp", "wait 0.1");
@@ -290,7 +290,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job13_AskAnswersLeadOnAndNeverStopsAskingForGood()
+	public void AskAnswersLeadOnAndNeverStopsAskingForGood()
 	{
 		Start("scn_ask", "tap spr_btn_yes");
 		Assert.Equal("scn_inApp", Scene);
@@ -306,7 +306,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job14_ACheatIsCaughtOnTheNextReadTheGameHaltsAndCloseOpensTheMenu()
+	public void ACheatIsCaughtOnTheNextReadTheGameHaltsAndCloseOpensTheMenu()
 	{
 		SaveData.SetInt(SaveTypes.TYPE_SUPERDOLLAR, 100);
 		Start("scn_skins", "wait 0.1");
@@ -319,7 +319,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job15_OldMenuSlidesThenUnlocksAndInstructionsBackPlaysItsSound()
+	public void OldMenuSlidesThenUnlocksAndInstructionsBackPlaysItsSound()
 	{
 		Start("scn_menu2", "wait 0.5");
 		Assert.False(Get<scr_menuTransition>("menu").canClick);
@@ -338,7 +338,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job16_SpritesAreScaledPlacedAndZoomedInAndTheBackgroundFillsTheView()
+	public void SpritesAreScaledPlacedAndZoomedInAndTheBackgroundFillsTheView()
 	{
 		Start("scn_gameOver", "wait 0.02");
 		var board = Find("spr_scoreBoard").transform;
@@ -352,7 +352,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job17_ATouchTintsTheButtonAndReleaseOrLeavingRestoresIt()
+	public void ATouchTintsTheButtonAndReleaseOrLeavingRestoresIt()
 	{
 		Start("scn_FB", "wait 0.1");
 		var material = Get<Renderer>("login_guest").material;
@@ -368,7 +368,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void Job18_TheStoreStartsWithTheGamesAssetsGivesChipsAndStartsBilling()
+	public void TheStoreStartsWithTheGamesAssetsGivesChipsAndStartsBilling()
 	{
 		int chips = 0;
 		bool initialized = false, billing = false;
