@@ -21,8 +21,7 @@ namespace Soomla.Store {
 		/// see parent
 		/// </summary>
 		public VirtualCurrency[] GetCurrencies() {
-			// Every pack names the currency id "currency", so it must stay equal to
-			// CHIP_CURRENCY_ITEM_ID and the id of CHIP_CURRENCY.
+			// Every pack names this currency by CHIP_CURRENCY_ITEM_ID, its id.
 			return new VirtualCurrency[]{CHIP_CURRENCY};
 		}
 		
@@ -64,7 +63,7 @@ namespace Soomla.Store {
 		public static VirtualCurrency CHIP_CURRENCY = new VirtualCurrency(
 			"Chips",
 			"",
-			"currency"
+			CHIP_CURRENCY_ITEM_ID
 			);
 		
 		/** Virtual Currency Packs **/
@@ -73,7 +72,7 @@ namespace Soomla.Store {
 			"300 Inkpad Dollars to spend!", 
 			"300-pack",                                 // item id
 			300,                                        // number of currencies in the pack
-			"currency",                                     // the currency associated with this pack
+			CHIP_CURRENCY_ITEM_ID,                                     // the currency associated with this pack
 			new PurchaseWithMarket( THREEHUND_PACK_PRODUCT_ID, 0.99) 	// purchase type and value
 			);
 
@@ -86,7 +85,7 @@ namespace Soomla.Store {
 			"900 Inkpad Dollars to spend!", 
 			"900-pack",                                 // item id
 			900,                                        // number of currencies in the pack
-			"currency",                                     // the currency associated with this pack
+			CHIP_CURRENCY_ITEM_ID,                                     // the currency associated with this pack
 			new PurchaseWithMarket( NINEHUND_PACK_PRODUCT_ID, 1.99) 	// purchase type and value
 			);
 
@@ -95,7 +94,7 @@ namespace Soomla.Store {
 			"2500 Inkpad Dollars to spend!", 
 			"2500-pack",                                 // item id
 			2500,                                        // number of currencies in the pack
-			"currency",                                     // the currency associated with this pack
+			CHIP_CURRENCY_ITEM_ID,                                     // the currency associated with this pack
 			new PurchaseWithMarket( TWENTYFIVETHOUS_PACK_PRODUCT_ID, 4.99) 	// purchase type and value
 			);
 
@@ -104,7 +103,7 @@ namespace Soomla.Store {
 			"5000 Inkpad Dollars to spend!", 
 			"5000-pack",                                 // item id
 			5000,                                        // number of currencies in the pack
-			"currency",                                     // the currency associated with this pack
+			CHIP_CURRENCY_ITEM_ID,                                     // the currency associated with this pack
 			new PurchaseWithMarket( FIVETHOUS_PACK_PRODUCT_ID, 6.99) 	// purchase type and value
 			);
 
@@ -117,7 +116,7 @@ namespace Soomla.Store {
 			"Remove ads and receive 2000 Inkpad dollars!", 
 			"remove-pack",                                 // item id
 			2000,                                        // number of currencies in the pack
-			"currency",                                     // the currency associated with this pack
+			CHIP_CURRENCY_ITEM_ID,                                     // the currency associated with this pack
 			new PurchaseWithMarket( REMOVE_PACK_PRODUCT_ID, 3.99) 	// purchase type and value
 			);
 
@@ -126,7 +125,7 @@ namespace Soomla.Store {
 			"10000 Inkpad Dollars to spend!", 
 			"10000-pack",                                 // item id
 			10000,                                        // number of currencies in the pack
-			"currency",                                     // the currency associated with this pack
+			CHIP_CURRENCY_ITEM_ID,                                     // the currency associated with this pack
 			new PurchaseWithMarket( TENTHOUS_PACK_PRODUCT_ID, 9.99) 	// purchase type and value
 			);
 	}
